@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FPSDisplay : MonoBehaviour
+{
+    float deltaTime = 0.0f;
+    
+    
+    public Text fpsText;
+
+
+
+    void Update()
+    {
+        // Unscaled time keeps the reading correct during pause or slow motion. Each frame blends
+        // in 10% of the new delta.
+        deltaTime += (Time.unscaledDeltaTime - deltaTime) * 0.1f;
+
+        float msec = deltaTime * 1000.0f;
+        float fps = 1.0f / deltaTime;
+        string text = string.Format("{0:0.0} ms ({1:0.} fps)", msec, fps);
+        fpsText.text = text;
+    }
+    void OnGUI()
+    {
+
+
+        int w = Screen.width, h = Screen.height;
+        GUIStyle style = new GUIStyle();
+
+        // Text height is 2% of screen height using integer math, so a 1080-pixel screen gives 21
+        // pixels.
+        Rect rect = new Rect(0, 0, w, h * 2 / 100);
+        style.alignment = TextAnchor.UpperLeft;
+        style.fontSize = h * 2 / 100;
+        style.normal.textColor = new Color(0.0f, 0.0f, 0.5f, 1.0f);
+        float msec = deltaTime * 1000.0f;
+        float fps = 1.0f / deltaTime;
+        string text = string.Format("{0:0.0} ms ({1:0.} fps)", msec, fps);
+        GUI.Label(rect, text, style);
+    }
+}
