@@ -707,7 +707,7 @@ public class AdsManager : MonoBehaviour
         {
             case ShowResult.Finished:
                 FindObjectOfType<LevelSelect>().YesLevelSelectReward();
-                Debug.Log("Main Menu Handler");
+                Debug.Log("Level Selection Handler");
                 break;
 
             case ShowResult.Skipped:

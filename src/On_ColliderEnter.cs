@@ -5,7 +5,7 @@ public class On_ColliderEnter : MonoBehaviour {
     
 	public GameObject bombbtn;
 
-    private void OnColliderEnter(Collider other)
+    private void OnTriggerEnter(Collider other)
     {
         // Only Player-tagged objects toggle the button; all other colliders are ignored.
         if(other.gameObject.tag == "Player")
@@ -15,7 +15,7 @@ public class On_ColliderEnter : MonoBehaviour {
         }
     }
 
-	private void OnColliderExit(Collider other)
+	private void OnTriggerExit(Collider other)
 	{
 		if(other.gameObject.tag == "Player")
 		{
