@@ -103,8 +103,11 @@ public class AdsManager : MonoBehaviour
             instance = this;
         //If instance already exists:
         else if (instance != null)
+        {
             //Destroy this, this enforces our singleton pattern so there can only be one instance of AdsManager.
             Destroy(gameObject);
+            return;
+        }
 
         #region Unity
 
@@ -364,8 +367,8 @@ public class AdsManager : MonoBehaviour
 
 
     /// <summary>
-    /// Requires Start to have run, since interstitial is used without a null check. Whether or not
-    /// an ad was shown, a new interstitial is requested afterwards.
+    /// Requires Start to have run, since interstitial is used without a null check. A new interstitial
+    /// is requested when the shown one closes, or at once if none was ready.
     /// </summary>
     public void ShowAdmobInterstitial()
     {
@@ -380,11 +383,8 @@ public class AdsManager : MonoBehaviour
         {
             print("Interstitial is not ready yet");
 
-
+            RequestInterstitial();
         }
-
-
-        RequestInterstitial();
     }
 
     public void ShowAdmobBanner()
@@ -403,7 +403,8 @@ public class AdsManager : MonoBehaviour
 
     /// <summary>
     /// purpose uses the codes listed on admobRewardPurpose. If no video is loaded, nothing is shown
-    /// and the previous purpose stays. The next video is requested in either case.
+    /// and the previous purpose stays. The next video is requested when the shown one closes, or at
+    /// once if none was ready.
     /// </summary>
     public void ShowAdmobRewardBasedVideo(int purpose)
     {
@@ -418,10 +419,9 @@ public class AdsManager : MonoBehaviour
         {
 
             print("Reward based video ad is not ready yet");
+
+            RequestRewardBasedVideo();
         }
-
-
-        RequestRewardBasedVideo();
 
     }
 
@@ -828,7 +828,7 @@ public class AdsManager : MonoBehaviour
     public void HandleInterstitialClosed(object sender, EventArgs args)
     {
         print("HandleInterstitialClosed event received");
-       
+        RequestInterstitial();
     }
 
     public void HandleInterstitialLeftApplication(object sender, EventArgs args)
@@ -904,7 +904,7 @@ public class AdsManager : MonoBehaviour
     {
         print("HandleRewardBasedVideoClosed event received");
         Debug.Log("Closed Or Something else");
-       
+        RequestRewardBasedVideo();
     }
 
     /// <summary>

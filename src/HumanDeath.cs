@@ -61,7 +61,7 @@ public class HumanDeath : MonoBehaviour {
 
         else if (other.transform.tag == "Motorcycle" && !check)
         {
-            GetComponent<Rigidbody>().AddExplosionForce(100f, Vector3.up+Vector3.forward,10f);
+            GetComponent<Rigidbody>().AddExplosionForce(100f, transform.position - Vector3.up - Vector3.forward, 10f);
             GetComponent<bl_MiniMapItem>().DestroyItem(true);
             GetComponent<Invector.v_AIMotor>().currentHealth = 0;
             check = true;
@@ -74,7 +74,7 @@ public class HumanDeath : MonoBehaviour {
 
 
 
-            GetComponent<Rigidbody>().AddExplosionForce(100f, Vector3.up + Vector3.forward,10f);
+            GetComponent<Rigidbody>().AddExplosionForce(100f, transform.position - Vector3.up - Vector3.forward, 10f);
 
             GetComponent<bl_MiniMapItem>().DestroyItem(true);
             GetComponent<Invector.v_AIMotor>().currentHealth = 0;
@@ -98,7 +98,7 @@ public class HumanDeath : MonoBehaviour {
        // collisions.
        if (other.transform.tag == "CarTraffic" && !check)
         {
-            GetComponent<Rigidbody>().AddExplosionForce(100f, Vector3.up + Vector3.forward, 10f);
+            GetComponent<Rigidbody>().AddExplosionForce(100f, transform.position - Vector3.up - Vector3.forward, 10f);
 
             GetComponent<bl_MiniMapItem>().DestroyItem(true);
             GetComponent<Invector.v_AIMotor>().currentHealth = 0;

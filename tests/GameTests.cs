@@ -112,6 +112,7 @@ public class GameTests : SceneTest
     static HumanDeath Pedestrian()
     {
         GameObject pedestrian = new GameObject("Pedestrian");
+        pedestrian.transform.position = new Vector3(0f, 0f, 100f);
         pedestrian.AddComponent<Rigidbody>();
         pedestrian.AddComponent<v_AIMotor>();
         pedestrian.AddComponent<bl_MiniMapItem>();
