@@ -59,13 +59,13 @@ public class AdsManager : MonoBehaviour
 
 
     /// <summary>
-    /// chartboostRewardPupose holds the pending Chartboost reward: 1 gameplay coins, 2 skip level,
+    /// chartboostRewardPurpose holds the pending Chartboost reward: 1 gameplay coins, 2 skip level,
     /// 3 double reward, 4 character selection, 5 main menu. Other values grant nothing.
     /// </summary>
     [Header("Chartboost")]
     [Space(2)]
 
-    int chartboostRewardPupose = 0;
+    int chartboostRewardPurpose = 0;
 
 
 
@@ -339,7 +339,7 @@ public class AdsManager : MonoBehaviour
 
         // Register for ad events.
         nativeExpressAdView.OnAdLoaded += HandleNativeExpressAdLoaded;
-        nativeExpressAdView.OnAdFailedToLoad += HandleNativeExpresseAdFailedToLoad;
+        nativeExpressAdView.OnAdFailedToLoad += HandleNativeExpressAdFailedToLoad;
         nativeExpressAdView.OnAdOpening += HandleNativeExpressAdOpened;
         nativeExpressAdView.OnAdClosed += HandleNativeExpressAdClosed;
         nativeExpressAdView.OnAdLeavingApplication += HandleNativeExpressAdLeftApplication;
@@ -451,7 +451,7 @@ public class AdsManager : MonoBehaviour
     public void ShowChartboostRewardedVideo(int purpose)
     {
 
-        chartboostRewardPupose = purpose;
+        chartboostRewardPurpose = purpose;
 
         Chartboost.showRewardedVideo(CBLocation.Default);
     }
@@ -732,29 +732,29 @@ public class AdsManager : MonoBehaviour
     void didCompleteRewardedVideo(CBLocation location, int reward)
     {
 
-        if (chartboostRewardPupose == 1)
+        if (chartboostRewardPurpose == 1)
         {
 
             GameStateManager.instance.GetRewardedForGameplayCoins();
         }
 
-        else if (chartboostRewardPupose == 2)
+        else if (chartboostRewardPurpose == 2)
         {
             GameStateManager.instance.SkipTheLevel();
         }
 
 
-        else if (chartboostRewardPupose == 3)
+        else if (chartboostRewardPurpose == 3)
         {
             GameStateManager.instance.DoubleTheReward();
         }
 
-        else if (chartboostRewardPupose == 4)
+        else if (chartboostRewardPurpose == 4)
         {
             FindObjectOfType<CarSelect>().YesCharacterSelectionReward();
         }
 
-        else if (chartboostRewardPupose == 5)
+        else if (chartboostRewardPurpose == 5)
         {
             FindObjectOfType<MainMenu>().YesMainMenuReward();
         }
@@ -846,7 +846,7 @@ public class AdsManager : MonoBehaviour
        
     }
 
-    public void HandleNativeExpresseAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
+    public void HandleNativeExpressAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
     {
         MonoBehaviour.print("HandleNativeExpressAdFailedToReceiveAd event received with message: " + args.Message);
        
