@@ -18,13 +18,13 @@ public class EnemyScript : MonoBehaviour
         {
             check = true;
             Debug.Log("All enemis are killed");
-            Invoke("method", 1f);
+            Invoke("CompleteLevel", 1f);
 
 
         }
     }
 
-    void method()
+    void CompleteLevel()
     {
         GameStateManager.instance.LevelCompleted();
     }

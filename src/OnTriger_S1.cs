@@ -23,7 +23,7 @@ public class OnTriger_S1 : MonoBehaviour {
             Debug.Log("car snatched");
 			GetComponent<bl_MiniMapItem>().DestroyItem(true);
 
-			Invoke ("method",1f);
+			Invoke ("CompleteLevel",1f);
 
         }
 
@@ -31,7 +31,7 @@ public class OnTriger_S1 : MonoBehaviour {
 
     }
 
-	void method()
+	void CompleteLevel()
 	{
 		GameStateManager.instance.LevelCompleted();
 	}
