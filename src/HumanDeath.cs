@@ -24,12 +24,12 @@ public class HumanDeath : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.F))
         {
             Debug.Log("cdlcnm;");
-            Test();
+            Kill();
         }
     }
 
 
-    void Test()
+    void Kill()
     {
         GetComponent<Invector.v_AIMotor>().currentHealth = 0;
 
